@@ -238,7 +238,11 @@ namespace MyYouTube
                 updateStatus("Retrieving info about video..");
                 string fileAddress = getFileAddress();
                 
-                downloadFile(fileAddress, m_fullPath);
+                // an empty address means getVideoLink has already reported the failure
+                if (string.Empty != fileAddress)
+                {
+                    downloadFile(fileAddress, m_fullPath);
+                }
             }
             catch (WebException we)
             {
