@@ -329,11 +329,13 @@ namespace MyYouTube
                     updateStatus("Not enough disk free space!");
                     if ((null != m_wc) && (m_wc.IsBusy))
                     {
-                        // CancelAsync still raises the completion event, which arrives after m_wc
-                        // has been cleared here.
-                        m_wc.CancelAsync();
-                        m_wc.Dispose();
+                        // CancelAsync still raises the completion event, which may clear m_wc on
+                        // another thread, so the client is cleared here first and cancelled through
+                        // a copy.
+                        WebClient wc = m_wc;
                         m_wc = null;
+                        wc.CancelAsync();
+                        wc.Dispose();
                     }
                     m_checkSpace = true;
                     m_isDownloading = false;
