@@ -277,9 +277,9 @@ namespace MyYouTube
                 afterDownloading(true, false);
             }
             else {
-                // Messages are matched by their exact text. Any other text gets the connection
-                // message.
-                if (e.Error.Message == "The request was aborted: The request was canceled.")
+                // A cancelled download is reported as canceled. Other messages are matched by
+                // their exact text, and any other text gets the connection message.
+                if (e.Cancelled)
                 {
                     updateStatus("Download canceled..");
                 }
