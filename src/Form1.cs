@@ -272,9 +272,6 @@ namespace MyYouTube
                     // update link to the video file on the local HDD
                     updateLink(1);
                 }
-
-                // check download availability
-                afterDownloading(true, false);
             }
             else {
                 // A cancelled download is reported as canceled. Other messages are matched by
@@ -305,6 +302,13 @@ namespace MyYouTube
             updateSaveButton(true);
             // update progress
             updateProgress(-1);
+
+            // check download availability after the buttons are reset, so that a used-up trial
+            // disables them again
+            if (!(e.Cancelled || e.Error != null))
+            {
+                afterDownloading(true, false);
+            }
         }
 
         // update progress and other things
