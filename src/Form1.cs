@@ -519,10 +519,9 @@ namespace MyYouTube
         private void updateButton(string text, Boolean isEnabled)
         {
             this.dwButton.Text = text;
-            if (isEnabled != dwButton.Enabled)
-            {
-                dwButton.Enabled = isEnabled;
-            }
+            // Enabled also reads false while a modal box disables the whole form, so the button's
+            // own state is set every time
+            dwButton.Enabled = isEnabled;
             dwButton.Update();
         }
 
