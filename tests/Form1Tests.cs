@@ -53,8 +53,8 @@ namespace MyYouTube.Tests
             Assert.Equal(TITLE, s.Text("titleLabel"));
             Assert.Equal("Size: 1MB", s.Text("sizeLabel"));
             Assert.True(s.Ui(() => ((PictureBox)s.Find("pictureBox1")).Image != null));
-            Assert.Contains("Status: Retrieving info about video..", s.Statuses);
-            Assert.Contains(s.Titles, t => Regex.IsMatch(t, @"^\d+% " + Regex.Escape(TITLE) + "$"));
+            Assert.True(s.Shown("Retrieving info about video.."));
+            lock (s.Titles) Assert.Contains(s.Titles, t => Regex.IsMatch(t, @"^\d+% " + Regex.Escape(TITLE) + "$"));
             using (RegistryKey key = Registry.CurrentUser.OpenSubKey(RegHelper.KEY_PATH))
             {
                 Assert.Equal(1, key.GetValue("Downloads"));
@@ -70,7 +70,7 @@ namespace MyYouTube.Tests
             s.WaitText("statusLabel", "Status: Downloading..");
             s.Click("dwButton");
             s.WaitForStatus("Download canceled..");
-            Assert.Contains("Status: Download stopped!", s.Statuses);
+            Assert.True(s.Shown("Download stopped!"));
             Assert.Equal("Copy URL to Clipboard and Touch me!", s.Text("dwButton"));
         }
 
@@ -103,7 +103,7 @@ namespace MyYouTube.Tests
             s.WaitForStatus("Sorry, No High Quality for this video!");
             s.Download("bigbigbig01");
             s.WaitForStatus("Download canceled..");
-            Assert.Contains("Status: Not enough disk free space!", s.Statuses);
+            Assert.True(s.Shown("Not enough disk free space!"));
             s.StopSite();
             s.Download("lowqualit01");
             s.WaitForStatus("Error! Check your Internet connection!");

@@ -173,10 +173,16 @@ namespace MyYouTube.Tests
             }
         }
 
-        // waits until the status reads the given text and the program is ready for the next download
+        // waits until the status has shown the given text and the program is ready for the next
+        // download; a late progress event from the pool may still change the status after it
         public void WaitForStatus(string status)
         {
-            WaitFor(() => Text("statusLabel") == "Status: " + status && !Form.m_isDownloading && Enabled("savetoButton"), () => { lock (Statuses) return string.Join(" / ", Statuses); });
+            WaitFor(() => Shown(status) && !Form.m_isDownloading && Enabled("savetoButton"), () => { lock (Statuses) return string.Join(" / ", Statuses); });
+        }
+
+        public bool Shown(string status)
+        {
+            lock (Statuses) return Statuses.Contains("Status: " + status);
         }
 
         public void Dispose()
