@@ -79,8 +79,9 @@ namespace MyYouTube
             string mask = "youtube.com/watch?v=";
             int index = url.IndexOf(mask);
 
-            // 31 is the pattern length plus the code length, the shortest text that can hold both.
-            if (url.Length < 31 || index < 0)
+            // 31 is the pattern length plus the code length, so the text must hold that many
+            // characters from the start of the pattern on.
+            if (url.Length < index + 31 || index < 0)
             {
                 parsedUrl = string.Empty;
                 return false;

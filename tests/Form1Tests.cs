@@ -37,6 +37,9 @@ namespace MyYouTube.Tests
 
             s.Hover("see https://www.youtube.com/watch?v=abcdefghijk&feature=related");
             Assert.Equal("http://youtube.com/watch?v=abcdefghijk", s.Text("urlTextBox"));
+
+            s.Hover("http://www.youtube.com/watch?v=abc");
+            Assert.Equal("http://youtube.com/watch?v=abcdefghijk", s.Text("urlTextBox"));
         }
 
         [Fact]

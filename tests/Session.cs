@@ -127,9 +127,8 @@ namespace MyYouTube.Tests
         public void Hover(string clipboard)
         {
             Ui(() => Clipboard.SetText(clipboard));
-            Raise(Find("dwButton"), "OnMouseEnter");
-            // returns once the UI thread has handled the hover
-            Ui(() => 0);
+            // raised and waited for on the UI thread, so that an exception in the handler reaches the test
+            Ui(() => typeof(Control).GetMethod("OnMouseEnter", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find("dwButton"), new object[] { EventArgs.Empty }));
         }
 
         // copies the link and starts its download as the user does
