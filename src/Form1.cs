@@ -175,6 +175,11 @@ namespace MyYouTube
 
             // find video title
             int pos1 = pageCode.IndexOf("/watch?v=" + m_videoCode);
+            if (pos1 < 0)
+            {
+                // a video that the search does not list is reported as deleted
+                throw new WebException("The video is not in the search results.", WebExceptionStatus.ProtocolError);
+            }
             // The title starts 7 characters after "title=", which skips the six letters and the
             // opening quote. It ends 2 characters before "alt=", which drops the closing quote and
             // the space. From title="My clip" alt= it takes "My clip".

@@ -102,6 +102,9 @@ namespace MyYouTube.Tests
 
             s.Download("removedvid1");
             s.WaitForStatus("This video was deleted from YouTube!");
+            lock (s.Statuses) s.Statuses.Clear();
+            s.Download("notlisted01");
+            s.WaitForStatus("This video was deleted from YouTube!");
             s.Download("lowqualit01");
             s.WaitForStatus("Sorry, No High Quality for this video!");
             s.Download("bigbigbig01");
