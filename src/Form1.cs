@@ -244,8 +244,9 @@ namespace MyYouTube
                 updateStatus("Retrieving info about video..");
                 string fileAddress = getFileAddress();
                 
-                // an empty address means getVideoLink has already reported the failure
-                if (string.Empty != fileAddress)
+                // an empty address means getVideoLink has already reported the failure, and a stop
+                // pressed during the lookup has already reset the buttons
+                if (string.Empty != fileAddress && m_isDownloading)
                 {
                     downloadFile(fileAddress, m_fullPath);
                 }

@@ -75,6 +75,19 @@ namespace MyYouTube.Tests
             s.WaitForStatus("Download canceled..");
             Assert.True(s.Shown("Download stopped!"));
             Assert.Equal("Copy URL to Clipboard and Touch me!", s.Text("dwButton"));
+
+            // stopped while the info is still being looked up: no download starts after it
+            s.AddVideo("shortclip01", "Short clip", ".mp4", 1000);
+            s.PauseSite(true);
+            s.Download("shortclip01");
+            s.WaitText("statusLabel", "Status: Retrieving info about video..");
+            s.Click("dwButton");
+            s.WaitText("statusLabel", "Status: Download stopped!");
+            s.PauseSite(false);
+            s.WaitText("titleLabel", "Short clip");
+            Thread.Sleep(1000);
+            Assert.Equal("Status: Download stopped!", s.Text("statusLabel"));
+            Assert.False(File.Exists(Path.Combine(s.SaveTo, "Short clip.mp4")));
         }
 
         [Fact]

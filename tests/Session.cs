@@ -108,6 +108,12 @@ namespace MyYouTube.Tests
             site.WaitForExit();
         }
 
+        // holds the stand-in's answers back, or lets them go, as a slow site does
+        public void PauseSite(bool pauses)
+        {
+            Process.Start("kill", (pauses ? "-STOP " : "-CONT ") + site.Id).WaitForExit();
+        }
+
         public T Ui<T>(Func<T> f) { return (T)ui.Invoke(f); }
         public void Ui(Action a) { ui.Invoke(a); }
 
