@@ -655,9 +655,12 @@ namespace MyYouTube
                 // stop downloading
                 if ((null != m_wc) && (m_wc.IsBusy))
                 {
-                    m_wc.CancelAsync();
-                    // Clearing the reference makes the completion handler skip its own dispose.
+                    // Clearing the reference makes the completion handler skip its own dispose, so
+                    // the client is cancelled and disposed here through a copy.
+                    WebClient wc = m_wc;
                     m_wc = null;
+                    wc.CancelAsync();
+                    wc.Dispose();
                 }
                 if (m_isLinkAdded)
                 {
