@@ -135,7 +135,7 @@ namespace MyYouTube
                 int index = finalDestination.IndexOf(mask);
                 
                 // create video link
-                string videoPath = finalDestination.Substring(index + 3, finalDestination.Length - (index + 3));
+                string videoPath = finalDestination.Substring(index + mask.Length, finalDestination.Length - (index + mask.Length));
                 fileLocation = "http://www.youtube.com/get_video?video_id=" + m_videoCode + "&t="
                     + videoPath + "&fmt=18";
             }
