@@ -228,7 +228,7 @@ namespace MyYouTube
             w.Headers.Add("user-agent", "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.0)");
             w.DownloadProgressChanged += new DownloadProgressChangedEventHandler(w_DownloadProgressChanged);
             w.DownloadFileCompleted += new AsyncCompletedEventHandler(w_DownloadFileCompleted);
-            Uri videoUri = new System.Uri(address);
+            Uri videoUri = new Uri(address);
             // DownloadFileAsync returns at once. It is called from the downloader thread, which
             // has no UI synchronization context, so progress and completion events arrive off the
             // UI thread. That is why every control update goes through an InvokeRequired check.
@@ -335,7 +335,7 @@ namespace MyYouTube
                 double free = getFreeSpace(m_selectedPath.Substring(0, 1));
                 // Equal sizes count as not enough. When the server sends no length,
                 // TotalBytesToReceive is -1 and the check passes.
-                if (free <= (double)e.TotalBytesToReceive)
+                if (free <= e.TotalBytesToReceive)
                 {
                     updateStatus("Not enough disk free space!");
                     if ((null != m_wc) && (m_wc.IsBusy))
