@@ -125,7 +125,12 @@ namespace MyYouTube.Tests
         // raises a control's event as the user's action does; a modal dialog it opens keeps running
         public void Raise(Control control, string method)
         {
-            control.BeginInvoke((Action)(() => typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty })));
+            control.BeginInvoke((Action)(() => raiseNow(control, method)));
+        }
+
+        static void raiseNow(Control control, string method)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
         }
 
         public void Click(string name) { Raise(Find(name), "OnClick"); }
@@ -134,7 +139,7 @@ namespace MyYouTube.Tests
         {
             Ui(() => Clipboard.SetText(clipboard));
             // raised and waited for on the UI thread, so that an exception in the handler reaches the test
-            Ui(() => typeof(Control).GetMethod("OnMouseEnter", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find("dwButton"), new object[] { EventArgs.Empty }));
+            Ui(() => raiseNow(Find("dwButton"), "OnMouseEnter"));
         }
 
         // copies the link and starts its download as the user does
